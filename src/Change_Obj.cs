@@ -3,6 +3,9 @@ using UnityEngine;
 
 [Serializable]
 public partial class Change_Obj : MonoBehaviour {
+	// Set in the scene: the Boy, Ninja, Cop and two animals, then the weapons.
+	public GameObject[] characters;
+	public GameObject[] weapons;
 	/// <summary>
 	/// Initial state shows only character 0 and the weapons matching each human character's default
 	/// pose.

@@ -3,6 +3,8 @@ using UnityEngine;
 
 [Serializable]
 public partial class LookAt_character : MonoBehaviour {
+	public Transform target;
+	public float speed;
 	public LookAt_character() => speed = 5f;
 	public void Update() {
 		// Orbiting happens only while the left mouse button is held.

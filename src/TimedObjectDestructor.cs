@@ -3,6 +3,8 @@ using UnityEngine;
 
 [Serializable]
 public partial class TimedObjectDestructor : MonoBehaviour {
+	public float timeOut;
+	public bool detachChildren;
 	public TimedObjectDestructor() => timeOut = 1f;
 	/// <summary>
 	/// Schedules destruction timeOut seconds after the object wakes, so changing timeOut later has
