@@ -74,8 +74,9 @@ namespace UnityEngine {
 		}
 		public void LookAt(Transform target) => forward = (target.position - position).normalized;
 		public void RotateAround(Vector3 point, Vector3 axis, float angle) {
-			position = point + Rotate(position - point, axis.normalized, angle);
-			forward = Rotate(forward, axis.normalized, angle);
+			var unitAxis = axis.normalized;
+			position = point + Rotate(position - point, unitAxis, angle);
+			forward = Rotate(forward, unitAxis, angle);
 		}
 		// Rodrigues' rotation by degrees about a unit axis; a positive angle about the up axis turns
 		// -z towards -x, as the engine does.
