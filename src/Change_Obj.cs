@@ -28,8 +28,6 @@ public partial class Change_Obj : MonoBehaviour {
 		weapons[6].active = false;
 	}
 	public void OnGUI() {
-		// Constant true, used only to compare against each character's active flag.
-		bool a = true;
 		if (GUI.Button(new Rect((float)20, (float)40, (float)80, (float)40), "Boy")) {
 			characters[0].active = true;
 			characters[1].active = false;
@@ -62,16 +60,16 @@ public partial class Change_Obj : MonoBehaviour {
 		}
 		// Human action buttons appear only while neither animal is active; otherwise the animal
 		// buttons below are drawn instead.
-		if (!(characters[3].active == a) && !(characters[4].active == a)) {
+		if (!characters[3].active && !characters[4].active) {
 			// Without a button match, nothing happens; the chain picks character 0, then 1, and
 			// falls to character 2 when neither is active.
-			if (GUI.Button(new Rect((float)150, (float)40, (float)80, (float)40), "idle1")) if (characters[0].active == a) {
+			if (GUI.Button(new Rect((float)150, (float)40, (float)80, (float)40), "idle1")) if (characters[0].active) {
 				// Character 0 uses weapons 0 and 1, character 1 uses 4, 5 and 6, and character 2
 				// uses 2 and 3; each action shows one set and hides the other.
 				weapons[0].active = true;
 				weapons[1].active = false;
 				characters[0].GetComponent<Animation>().CrossFade("idle1");
-			} else if (characters[1].active == a) {
+			} else if (characters[1].active) {
 				weapons[4].active = true;
 				weapons[5].active = false;
 				weapons[6].active = false;
@@ -81,11 +79,11 @@ public partial class Change_Obj : MonoBehaviour {
 				weapons[3].active = false;
 				characters[2].GetComponent<Animation>().CrossFade("idle1");
 			}
-			if (GUI.Button(new Rect((float)150, (float)90, (float)80, (float)40), "idle2")) if (characters[0].active == a) {
+			if (GUI.Button(new Rect((float)150, (float)90, (float)80, (float)40), "idle2")) if (characters[0].active) {
 				weapons[0].active = true;
 				weapons[1].active = false;
 				characters[0].GetComponent<Animation>().CrossFade("idle2");
-			} else if (characters[1].active == a) {
+			} else if (characters[1].active) {
 				weapons[4].active = true;
 				weapons[5].active = false;
 				weapons[6].active = false;
@@ -95,11 +93,11 @@ public partial class Change_Obj : MonoBehaviour {
 				weapons[3].active = false;
 				characters[2].GetComponent<Animation>().CrossFade("idle2");
 			}
-			if (GUI.Button(new Rect((float)150, (float)140, (float)80, (float)40), "walk")) if (characters[0].active == a) {
+			if (GUI.Button(new Rect((float)150, (float)140, (float)80, (float)40), "walk")) if (characters[0].active) {
 				weapons[0].active = true;
 				weapons[1].active = false;
 				characters[0].GetComponent<Animation>().CrossFade("walk");
-			} else if (characters[1].active == a) {
+			} else if (characters[1].active) {
 				weapons[4].active = true;
 				weapons[5].active = false;
 				weapons[6].active = false;
@@ -109,11 +107,11 @@ public partial class Change_Obj : MonoBehaviour {
 				weapons[3].active = false;
 				characters[2].GetComponent<Animation>().CrossFade("walk");
 			}
-			if (GUI.Button(new Rect((float)150, (float)190, (float)80, (float)40), "run")) if (characters[0].active == a) {
+			if (GUI.Button(new Rect((float)150, (float)190, (float)80, (float)40), "run")) if (characters[0].active) {
 				weapons[0].active = true;
 				weapons[1].active = false;
 				characters[0].GetComponent<Animation>().CrossFade("run");
-			} else if (characters[1].active == a) {
+			} else if (characters[1].active) {
 				weapons[4].active = true;
 				weapons[5].active = false;
 				weapons[6].active = false;
@@ -123,11 +121,11 @@ public partial class Change_Obj : MonoBehaviour {
 				weapons[3].active = false;
 				characters[2].GetComponent<Animation>().CrossFade("run");
 			}
-			if (GUI.Button(new Rect((float)150, (float)240, (float)80, (float)40), "attack")) if (characters[0].active == a) {
+			if (GUI.Button(new Rect((float)150, (float)240, (float)80, (float)40), "attack")) if (characters[0].active) {
 				weapons[0].active = true;
 				weapons[1].active = false;
 				characters[0].GetComponent<Animation>().CrossFade("attack");
-			} else if (characters[1].active == a) {
+			} else if (characters[1].active) {
 				weapons[4].active = true;
 				weapons[5].active = false;
 				weapons[6].active = false;
@@ -137,11 +135,11 @@ public partial class Change_Obj : MonoBehaviour {
 				weapons[3].active = false;
 				characters[2].GetComponent<Animation>().CrossFade("attack");
 			}
-			if (GUI.Button(new Rect((float)150, (float)290, (float)80, (float)40), "damage")) if (characters[0].active == a) {
+			if (GUI.Button(new Rect((float)150, (float)290, (float)80, (float)40), "damage")) if (characters[0].active) {
 				weapons[0].active = true;
 				weapons[1].active = false;
 				characters[0].GetComponent<Animation>().CrossFade("damage");
-			} else if (characters[1].active == a) {
+			} else if (characters[1].active) {
 				weapons[4].active = true;
 				weapons[5].active = false;
 				weapons[6].active = false;
@@ -151,11 +149,11 @@ public partial class Change_Obj : MonoBehaviour {
 				weapons[3].active = false;
 				characters[2].GetComponent<Animation>().CrossFade("damage");
 			}
-			if (GUI.Button(new Rect((float)150, (float)340, (float)80, (float)40), "die")) if (characters[0].active == a) {
+			if (GUI.Button(new Rect((float)150, (float)340, (float)80, (float)40), "die")) if (characters[0].active) {
 				weapons[0].active = true;
 				weapons[1].active = false;
 				characters[0].GetComponent<Animation>().CrossFade("die");
-			} else if (characters[1].active == a) {
+			} else if (characters[1].active) {
 				weapons[4].active = true;
 				weapons[5].active = false;
 				weapons[6].active = false;
@@ -167,11 +165,11 @@ public partial class Change_Obj : MonoBehaviour {
 			}
 			// Only attack02 swaps to the alternate weapon set (1, 5 with 6, and 3); every other
 			// action restores the default set.
-			if (GUI.Button(new Rect((float)150, (float)390, (float)80, (float)40), "attack02")) if (characters[0].active == a) {
+			if (GUI.Button(new Rect((float)150, (float)390, (float)80, (float)40), "attack02")) if (characters[0].active) {
 				weapons[0].active = false;
 				weapons[1].active = true;
 				characters[0].GetComponent<Animation>().CrossFade("attack02");
-			} else if (characters[1].active == a) {
+			} else if (characters[1].active) {
 				weapons[4].active = false;
 				weapons[5].active = true;
 				weapons[6].active = true;
@@ -181,11 +179,11 @@ public partial class Change_Obj : MonoBehaviour {
 				weapons[3].active = true;
 				characters[2].GetComponent<Animation>().CrossFade("attack02");
 			}
-			if (GUI.Button(new Rect((float)150, (float)440, (float)80, (float)40), "run02")) if (characters[0].active == a) {
+			if (GUI.Button(new Rect((float)150, (float)440, (float)80, (float)40), "run02")) if (characters[0].active) {
 				weapons[0].active = true;
 				weapons[1].active = false;
 				characters[0].GetComponent<Animation>().CrossFade("run02");
-			} else if (characters[1].active == a) {
+			} else if (characters[1].active) {
 				weapons[4].active = true;
 				weapons[5].active = false;
 				weapons[6].active = false;
