@@ -13,6 +13,6 @@ public partial class TimedObjectDestructor : MonoBehaviour {
 	public void Awake() => Invoke("DestroyNow", timeOut);
 	public void DestroyNow() {
 		if (detachChildren) this.transform.DetachChildren();
-		UnityEngine.Object.DestroyObject((UnityEngine.Object)this.gameObject);
+		UnityEngine.Object.DestroyObject(this.gameObject);
 	}
 }
